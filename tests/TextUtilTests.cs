@@ -1,0 +1,25 @@
+namespace FocusTalkUIA.Tests
+{
+    using System;
+    using System.Windows.Forms;
+    using Xunit;
+
+    public class TextUtilTests
+    {
+        [Fact]
+        public void CaretIsStartOfSelection()
+        {
+            var box = new TextBox { Text = "hello world" };
+            IntPtr hWnd = box.Handle;
+            box.Select(3, 5);
+            Assert.Equal(3, new TextUtil().GetCaretPosition(hWnd));
+        }
+
+        [Fact]
+        public void WindowWithoutTextPatternThrows()
+        {
+            IntPtr hWnd = new Button().Handle;
+            Assert.Throws<NullReferenceException>(() => new TextUtil().GetCaretPosition(hWnd));
+        }
+    }
+}
