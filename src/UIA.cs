@@ -40,7 +40,7 @@ namespace FocusTalkUIA
         private void debug_log(string sMsg)
         {
             // Opens in append mode, so each call adds lines and the file grows across sessions.
-            var w = new System.IO.StreamWriter(@"C:\FocusTalk.log", true);
+            var w = new System.IO.StreamWriter(System.IO.Path.GetTempPath() + "FocusTalk.log", true);
             w.WriteLine(sMsg);
             w.Flush();
             w.Close();
@@ -51,12 +51,14 @@ namespace FocusTalkUIA
             debug_log(String.Format("GetCaretPosition hWnd[{0}]", hWnd));
 
             AutomationElement targetApp = AutomationElement.FromHandle(hWnd);
-            // The as-cast yields null when the window lacks TextPattern, so the DocumentRange
-            // access below then throws.
             TextPattern tpTxtInput = targetApp.GetCurrentPattern(TextPattern.Pattern) as TextPattern;
 
             debug_log(String.Format("GetCaretPosition targetApp[{0}] tpTxtInput[{1}]",
                 targetApp, tpTxtInput));
+            if (tpTxtInput == null)
+            {
+                return -1;
+            }
             TextPatternRange tpDocument = tpTxtInput.DocumentRange;
             TextPatternRange[] tpSelRanges = tpTxtInput.GetSelection();
             debug_log(String.Format("GetCaretPosition tpDocument[{0}] tpSelRanges[{1}]",
@@ -65,7 +67,7 @@ namespace FocusTalkUIA
             // The caret is the start of the first selection range; with no selection that range is
             // empty and sits at the caret. CompareEndpoints returns the distance from document
             // start, e.g. caret after "abc" gives 3.
-            int iPoint = tpSelRanges[0].CompareEndpoints(
+            int iPoint = tpSelRanges.Length == 0 ? -1 : tpSelRanges[0].CompareEndpoints(
                 TextPatternRangeEndpoint.Start,
                 tpDocument,
                 TextPatternRangeEndpoint.Start

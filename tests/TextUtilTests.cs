@@ -16,10 +16,10 @@ namespace FocusTalkUIA.Tests
         }
 
         [Fact]
-        public void WindowWithoutTextPatternThrows()
+        public void WindowWithoutTextPatternGivesMinusOne()
         {
             IntPtr hWnd = new Button().Handle;
-            Assert.Throws<NullReferenceException>(() => new TextUtil().GetCaretPosition(hWnd));
+            Assert.Equal(-1, new TextUtil().GetCaretPosition(hWnd));
         }
     }
 }
