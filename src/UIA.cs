@@ -51,7 +51,8 @@ namespace FocusTalkUIA
             debug_log(String.Format("GetCaretPosition hWnd[{0}]", hWnd));
 
             AutomationElement targetApp = AutomationElement.FromHandle(hWnd);
-            TextPattern tpTxtInput = targetApp.GetCurrentPattern(TextPattern.Pattern) as TextPattern;
+            targetApp.TryGetCurrentPattern(TextPattern.Pattern, out object oPattern);
+            TextPattern tpTxtInput = oPattern as TextPattern;
 
             debug_log(String.Format("GetCaretPosition targetApp[{0}] tpTxtInput[{1}]",
                 targetApp, tpTxtInput));

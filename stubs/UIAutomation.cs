@@ -1,5 +1,5 @@
 // Stand-in for UI Automation, which Mono lacks: an element is the Windows Forms control of a
-// handle in this process, and a text box gives its text and selection as a TextPattern.
+// handle in this process, and a text box gives the start of its selection through a TextPattern.
 namespace System.Windows.Automation
 {
     using System.Windows.Automation.Text;
@@ -18,10 +18,11 @@ namespace System.Windows.Automation
             return new AutomationElement { control = Control.FromHandle(hWnd) };
         }
 
-        public object GetCurrentPattern(AutomationPattern pattern)
+        public bool TryGetCurrentPattern(AutomationPattern pattern, out object patternObject)
         {
             var box = control as TextBoxBase;
-            return box == null ? null : new TextPattern { box = box };
+            patternObject = box == null ? null : new TextPattern { box = box };
+            return box != null;
         }
     }
 
@@ -32,13 +33,12 @@ namespace System.Windows.Automation
 
         public TextPatternRange DocumentRange
         {
-            get { return new TextPatternRange(0, box.TextLength); }
+            get { return new TextPatternRange(0); }
         }
 
         public TextPatternRange[] GetSelection()
         {
-            int start = box.SelectionStart;
-            return new[] { new TextPatternRange(start, start + box.SelectionLength) };
+            return new[] { new TextPatternRange(box.SelectionStart) };
         }
     }
 }
@@ -47,29 +47,22 @@ namespace System.Windows.Automation.Text
 {
     public enum TextPatternRangeEndpoint
     {
-        Start,
-        End
+        Start
     }
 
     public class TextPatternRange
     {
-        private int start, end;
+        private int start;
 
-        internal TextPatternRange(int start, int end)
+        internal TextPatternRange(int start)
         {
             this.start = start;
-            this.end = end;
         }
 
         public int CompareEndpoints(TextPatternRangeEndpoint endpoint, TextPatternRange targetRange,
             TextPatternRangeEndpoint targetEndpoint)
         {
-            return Offset(endpoint) - targetRange.Offset(targetEndpoint);
-        }
-
-        private int Offset(TextPatternRangeEndpoint endpoint)
-        {
-            return endpoint == TextPatternRangeEndpoint.Start ? start : end;
+            return start - targetRange.start;
         }
     }
 }
